@@ -44,7 +44,7 @@ namespace Telnorel
 				double ub4N = (((System.Array)var__main_settings).GetLength(0) - 1);
 				// The counter is kept as a culture-parsed string and re-read on each pass. With a
 				// four-element settings array it runs through indexes 0 to 3 and then stops at 4.
-				for (double nnFor20 = (double.Parse(var__main_i, cul)); nnFor20 <= ub4N; nnFor20 = (double.Parse(var__main_i, cul)) + 1)
+				for (double nnFor20 = (double.Parse(var__main_i, cul)); nnFor20 <= ub4N; nnFor20 = (double.Parse(var__main_i, cul)))
 				{
 					((System.IO.StreamWriter)htStreams["_main_f1"]).WriteLine((rr=((String[])var__main_settings)[(Int32)(var__main_i == ""? 0 : double.Parse(var__main_i, cul))]) == null ? "" : rr);
 					var__main_i = ((double.Parse(var__main_i, cul)) + 1).ToString(cul);
@@ -215,7 +215,7 @@ private String __main_shootsettings_click()
 			var__main_i = "0";
 			{
 				double ub4O = (__main_settingsformat.Items.Count - 1);
-				for (double nnFor12 = (double.Parse(var__main_i, cul)); nnFor12 <= ub4O; nnFor12 = (double.Parse(var__main_i, cul)) + 1)
+				for (double nnFor12 = (double.Parse(var__main_i, cul)); nnFor12 <= ub4O; nnFor12 = (double.Parse(var__main_i, cul)))
 				{
 					if (RCompareEqual(__main_settingsformat.Items[(Int32)(var__main_i == ""? 0 : double.Parse(var__main_i, cul))].ToString(), ((String[])var__main_settings)[9] ?? "")) {
 						__main_settingsformat.SelectedIndex = (Int32)(var__main_i == ""? 0 : double.Parse(var__main_i, cul));

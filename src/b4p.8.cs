@@ -4,10 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using Microsoft.WindowsCE.Forms;
-using FileOps = FilesEx.FileOps;
 using Telnorel.EnhancedControls;
-using DZHW.HW;
-using DZIMAGE;
 
 
 #pragma warning disable 109

@@ -195,7 +195,7 @@ namespace Telnorel {
 		private int err__main_docapture;
 		private int err__main_createshortcut;
 		private int err__main_savesettings;
-		public static System.Globalization.CultureInfo cul;
+		public static System.Globalization.CultureInfo cul = System.Globalization.CultureInfo.InvariantCulture;
 		static void Main (string[] args) {
 			new b4p(args);
 		}
@@ -307,11 +307,12 @@ namespace Telnorel {
 				tdRunning = Thread.CurrentThread;
 				b4pdir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
 				cPPC = "true";
-				// CodeBase comes back as a URI-like path; stripping the six-character "file:\"
-				// prefix leaves a plain directory that later paths such as the .cfg file are built
-				// on. Only in this branch can cPPC become "false", when the platform is not WinCE.
-				if (b4pdir.StartsWith("file:\\")) {
-					b4pdir = b4pdir.Remove(0, 6);
+				// CodeBase comes back as a URI-like path, "file:\C:\dir" on Windows and "file:/dir"
+				// under Mono; stripping "file:" and a backslash after it leaves a plain directory
+				// that later paths such as the .cfg file are built on. Only in this branch can cPPC
+				// become "false", when the platform is not WinCE.
+				if (b4pdir.StartsWith("file:")) {
+					b4pdir = b4pdir.Remove(0, 5).TrimStart('\\');
 					if (System.Environment.OSVersion.Platform != PlatformID.WinCE) cPPC = "false";
 				}
 				var__main_args = args;
