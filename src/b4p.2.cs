@@ -251,6 +251,8 @@ __main_st_addfolderpath(((ArrayList)htControls["__main_st_allfolders"])[(int) Pa
 step13 = step13+1;
 _index = step13.ToString(cul);
 }
+// St_AddFolderPath leaves node1 on the last folder it added, so it is pointed back at the chosen one.
+__main_st_node1.Value = __main_st_tv.SelectedNode;
 __main_st_node1.Expand();
 Cursor.Current = bool.Parse("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
 }

@@ -50,7 +50,7 @@ public class StartTests {
 		using (Running app = new Running()) {
 			app.Do(() => app.P.mainForm.Close());
 			Assert.True(app.Ui.Join(5000));
-			Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => f.Visible));
+			Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Visible);
 		}
 	}
 }
