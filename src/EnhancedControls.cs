@@ -149,6 +149,12 @@ namespace Telnorel.EnhancedControls {
 		public CEnhancedButton(b4p b) {
 			this.b = b;
 		}
+		// Mono's theme leaves out the text of a button lower than its font and margins, such as
+		// the 20 x 20 "?" and "..." buttons, so it is drawn here.
+		protected override void OnPaint(PaintEventArgs e) {
+			base.OnPaint(e);
+			if (Height < Font.Height + 8) TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+		}
 		public void AddEvents() {
 			Click += delegate { b.CEnhancedObject.RaiseEvent(name, "click"); };
 		}

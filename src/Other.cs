@@ -50,8 +50,11 @@ namespace Telnorel {
 		public string SubString(string s, int start, int count) {
 			return s.Substring(start, Math.Min(count, s.Length - start));
 		}
+		// Held while it plays, so that the collector does not stop it.
+		SoundPlayer player;
 		public void Sound(string path) {
-			new SoundPlayer(new MemoryStream(File.ReadAllBytes(path))).Play();
+			player = new SoundPlayer(new MemoryStream(File.ReadAllBytes(path)));
+			player.Play();
 		}
 		public static string FixRuntimeControlName(string name, string module) {
 			return "_" + module + "_" + name;
