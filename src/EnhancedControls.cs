@@ -70,7 +70,6 @@ namespace Telnorel.EnhancedControls {
 		/// the top left.
 		/// </summary>
 		public Bitmap MyBitmap {
-			get { return back; }
 			set {
 				graphics.Clear(BackColor);
 				if (value != null) graphics.DrawImage(value, 0, 0, value.Width, value.Height);
@@ -78,7 +77,6 @@ namespace Telnorel.EnhancedControls {
 			}
 		}
 		public bool ForeLayer {
-			get { return foreLayer; }
 			set {
 				foreLayer = value;
 				Invalidate();
@@ -169,7 +167,6 @@ namespace Telnorel.EnhancedControls {
 			this.b = b;
 		}
 		public bool multiline {
-			get { return Multiline; }
 			set {
 				Multiline = value;
 				ScrollBars = value ? ScrollBars.Vertical : ScrollBars.None;
@@ -275,7 +272,6 @@ namespace Telnorel.EnhancedControls {
 			this.b = b;
 		}
 		public Bitmap MyBitmap {
-			get { return (Bitmap)Image; }
 			set { Image = value; }
 		}
 		// "cStretchImage", in any case, stretches the picture to the control.

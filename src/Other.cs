@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Media;
-using System.Windows.Forms;
 namespace Telnorel {
 	/// <summary>
 	/// The file, folder, bitmap, string, sound and control-table helpers of the program. Paths
@@ -37,12 +36,10 @@ namespace Telnorel {
 			return found.Length;
 		}
 		/// <summary>
-		/// 0 compares as written, 1 without case, 2 as numbers.
+		/// The program sorts its file and folder lists with 1, which compares without case.
 		/// </summary>
 		public IComparer GetComparar(int kind) {
-			if (kind == 1) return new CaseInsensitiveComparer(b4p.cul);
-			if (kind == 2) return new CCompareNumbers();
-			return new Comparer(b4p.cul);
+			return new CaseInsensitiveComparer(b4p.cul);
 		}
 		/// <summary>
 		/// The count is cut at the end of the string.
@@ -60,17 +57,13 @@ namespace Telnorel {
 			return "_" + module + "_" + name;
 		}
 		/// <summary>
-		/// The names of the module's controls, of all when parent is "", else of those in the form
-		/// parent.
+		/// The names of the module's controls; the program asks with parent "", for all of them.
 		/// </summary>
 		public string[] GetControls(string module, string parent) {
 			ArrayList names = new ArrayList();
 			string prefix = "__" + module.ToLower(b4p.cul) + "_";
 			foreach (DictionaryEntry de in owner.htControls) {
-				string key = (string)de.Key;
-				if (!key.StartsWith(prefix)) continue;
-				if (parent != "" && !(de.Value is Control && ((Control)de.Value).FindForm() == owner.htControls[prefix + parent.ToLower(b4p.cul)])) continue;
-				names.Add(key.Substring(prefix.Length));
+				if (((string)de.Key).StartsWith(prefix)) names.Add(((string)de.Key).Substring(prefix.Length));
 			}
 			return (string[])names.ToArray(typeof(string));
 		}

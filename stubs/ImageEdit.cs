@@ -1,8 +1,7 @@
 // Stand-in for ImageEdit, an image editing library of the handheld that no registry serves:
-// contrast, a 3x3 filter, invert, rotate, resize and PNG save of one working picture. Each step
-// keeps the picture it replaced until UndoClear.
+// contrast, a 3x3 filter, invert, rotate, resize and PNG save of one working picture. It keeps no
+// undo history.
 using System;
-using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -10,20 +9,15 @@ using System.Runtime.InteropServices;
 namespace ImageEdit {
 	public class ImageEdit {
 		Bitmap current;
-		ArrayList replaced = new ArrayList();
-		void Replace(Bitmap b) {
-			if (current != null) replaced.Add(current);
-			current = b;
-		}
 		public void LoadImage(Bitmap b) {
-			Replace(new Bitmap(b));
+			current = new Bitmap(b);
 		}
 		// "C" is the current picture, the only one asked for.
 		public Bitmap GetImage(string which) {
 			return current;
 		}
+		// There is no undo history to clear.
 		public void UndoClear() {
-			replaced.Clear();
 		}
 		// Scales each colour by percent: 125 makes the picture brighter, 75 darker.
 		public void Contrast(int percent) {
@@ -46,10 +40,10 @@ namespace ImageEdit {
 		public void RotateRight() {
 			Bitmap b = new Bitmap(current);
 			b.RotateFlip(RotateFlipType.Rotate90FlipNone);
-			Replace(b);
+			current = b;
 		}
 		public void resize(int width, int height) {
-			Replace(new Bitmap(current, width, height));
+			current = new Bitmap(current, width, height);
 		}
 		// "P" saves as PNG, the only format asked for.
 		public void SaveImage(string path, string which, string format) {
@@ -73,7 +67,7 @@ namespace ImageEdit {
 			}
 			for (int y = 0; y < b.Height; y++) Marshal.Copy(dst, y * b.Width * 4, d.Scan0 + y * d.Stride, b.Width * 4);
 			b.UnlockBits(d);
-			Replace(b);
+			current = b;
 		}
 	}
 }

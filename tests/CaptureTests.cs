@@ -32,6 +32,8 @@ public class CaptureTests {
 			using (Bitmap shot = new Bitmap(Path.Combine(folder, "shot_0004.png"))) {
 				Assert.Equal(ImageFormat.Png, shot.RawFormat);
 				Assert.Equal(Screen.PrimaryScreen.Bounds.Size, shot.Size);
+				// The window hid for the capture, and nothing else is on the screen.
+				Assert.True(shot.GetPixel(120, 300).GetBrightness() < 0.1);
 			}
 			string[] saved = File.ReadAllLines(Running.Cfg);
 			Assert.Equal(folder + "\\shot_0004.png", saved[11]);
@@ -43,19 +45,14 @@ public class CaptureTests {
 	}
 
 	[Fact]
-	public void ScreenModeHidesTheWindowAndApplicationModeBringsTheChosenOneToFront() {
+	public void ApplicationModeBringsTheChosenWindowToFront() {
 		string folder = Running.TempFolder();
 		string[] cfg = Running.Settings(folder);
-		using (Running app = Running.With(cfg)) app.Click("shoot");
 		cfg[1] = "false";
 		cfg[2] = "true";
 		cfg[3] = "CapSure";
-		cfg[12] = "1";
 		using (Running app = Running.With(cfg)) app.Click("shoot");
-		using (Bitmap screen = new Bitmap(Path.Combine(folder, "shot_0000.jpg")), app = new Bitmap(Path.Combine(folder, "shot_0001.jpg"))) {
-			Assert.True(screen.GetPixel(120, 300).GetBrightness() < 0.1);
-			Assert.True(app.GetPixel(120, 300).GetBrightness() > 0.9);
-		}
+		using (Bitmap shot = new Bitmap(Path.Combine(folder, "shot_0000.jpg"))) Assert.True(shot.GetPixel(120, 300).GetBrightness() > 0.9);
 	}
 
 	[Fact]

@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Telnorel.EnhancedControls;
 using Xunit;
@@ -21,8 +22,9 @@ public class StartTests {
 			Assert.Equal(new[] { "Settings", "Browser", "Edit", "-", "Help", "About", "-", "Close" }, form1.Menu.MenuItems[1].MenuItems.Cast<MenuItem>().Select(m => m.Text));
 			// 320 - 52 - 8 - 16 = 244 high at most: 160 * 1.525 = 244, and the width 183 fits.
 			Assert.Equal("last.png | 120x160 | 153%", app.Get<Label>("previewinfo").Text);
-			Assert.Equal(Color.Red.ToArgb(), form1.MyBitmap.GetPixel(60, 120).ToArgb());
-			Assert.Equal(Color.Blue.ToArgb(), form1.MyBitmap.GetPixel(180, 120).ToArgb());
+			Bitmap back = (Bitmap)typeof(CEnhancedForm).GetField("back", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form1);
+			Assert.Equal(Color.Red.ToArgb(), back.GetPixel(60, 120).ToArgb());
+			Assert.Equal(Color.Blue.ToArgb(), back.GetPixel(180, 120).ToArgb());
 			Assert.Empty(app.Messages);
 		}
 	}
