@@ -70,9 +70,9 @@ __main_viewlabel.Top = __main_viewlistbox.Top+__main_viewlistbox.Height-__main_v
 __main_viewlabel.Text = "";
 ((ArrayList)htControls["__main_viewlist"]).Clear();
 __main_viewlabel.BringToFront();
-_valtext = ((string[])var__main_settings)[10];
-// Listing stops here when the folder named in settings slot 10, resolved against the program
-// directory, is missing, even though the search below uses the text box folder.
+_valtext = __main_viewfolder.Text;
+// Listing stops here when the folder in the text box, resolved against the program directory, is
+// missing.
 if (Directory.Exists(Path.Combine(this.b4pdir,_valtext ?? "")).ToString(cul).ToLower(cul) == "false") { return ""; }
 this.Other.FileSearch("__main_viewlist",__main_viewfolder.Text,"*.jpg");
 this.Other.FileSearch("__main_viewlist",__main_viewfolder.Text,"*.gif");
@@ -288,7 +288,7 @@ return "";
 private string __main_settingssoundbrowse_click() {
 string _svar="";
 try{
-__main_opendialog1.ShowDialog();
+if (__main_opendialog1.ShowDialog() != DialogResult.OK) { return ""; }
 ((string[])var__main_settings)[15] = __main_opendialog1.FileName;
 _svar = ((string[])var__main_settings)[15];
 __main_settingssoundname.Text = _svar ?? "";

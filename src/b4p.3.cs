@@ -95,6 +95,19 @@ namespace Telnorel
 				var__main_y1 = (((var__main_y1 == "" ? 0 : double.Parse(var__main_y1, (System.IFormatProvider)cul)) - (var__main_editpreviewy == "" ? 0 : double.Parse(var__main_editpreviewy, (System.IFormatProvider)cul))) / (var__main_editpreviewreduce == "" ? 0 : double.Parse(var__main_editpreviewreduce, (System.IFormatProvider)cul))).ToString((System.IFormatProvider)cul);
 				var__main_height2 = ((var__main_height2 == "" ? 0 : double.Parse(var__main_height2, (System.IFormatProvider)cul)) / (var__main_editpreviewreduce == "" ? 0 : double.Parse(var__main_editpreviewreduce, (System.IFormatProvider)cul))).ToString((System.IFormatProvider)cul);
 				var__main_width1 = ((var__main_width1 == "" ? 0 : double.Parse(var__main_width1, (System.IFormatProvider)cul)) / (var__main_editpreviewreduce == "" ? 0 : double.Parse(var__main_editpreviewreduce, (System.IFormatProvider)cul))).ToString((System.IFormatProvider)cul);
+				// This clamps the region to the image as crop does.
+				if ((var__main_x1 == "" ? 0 : double.Parse(var__main_x1, (System.IFormatProvider)cul)) < 0) {
+					var__main_x1 = "0";
+				}
+				if ((var__main_y1 == "" ? 0 : double.Parse(var__main_y1, (System.IFormatProvider)cul)) < 0) {
+					var__main_y1 = "0";
+				}
+				if ((var__main_x1 == "" ? 0 : double.Parse(var__main_x1, (System.IFormatProvider)cul)) + (var__main_width1 == "" ? 0 : double.Parse(var__main_width1, (System.IFormatProvider)cul)) > ((Bitmap)__main_imagelist3[0]).Width) {
+					var__main_width1 = (((Bitmap)__main_imagelist3[0]).Width - (var__main_x1 == "" ? 0 : double.Parse(var__main_x1, (System.IFormatProvider)cul))).ToString((System.IFormatProvider)cul);
+				}
+				if ((var__main_y1 == "" ? 0 : double.Parse(var__main_y1, (System.IFormatProvider)cul)) + (var__main_height2 == "" ? 0 : double.Parse(var__main_height2, (System.IFormatProvider)cul)) > ((Bitmap)__main_imagelist3[0]).Height) {
+					var__main_height2 = (((Bitmap)__main_imagelist3[0]).Height - (var__main_y1 == "" ? 0 : double.Parse(var__main_y1, (System.IFormatProvider)cul))).ToString((System.IFormatProvider)cul);
+				}
 				// This paints the foreground layer with transColor over the whole editing area.
 				// That erases the drawn selection rectangle before the image is changed.
 				__main_edit.line(__main_edit.foreGraphics, 0, 0, (int)(double)System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width, (int)(double)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - 52), transColor, true, true);
@@ -225,6 +238,19 @@ namespace Telnorel
 				var__main_y1 = (((var__main_y1 == "" ? 0 : double.Parse(var__main_y1, (System.IFormatProvider)cul)) - (var__main_editpreviewy == "" ? 0 : double.Parse(var__main_editpreviewy, (System.IFormatProvider)cul))) / (var__main_editpreviewreduce == "" ? 0 : double.Parse(var__main_editpreviewreduce, (System.IFormatProvider)cul))).ToString((System.IFormatProvider)cul);
 				var__main_height2 = ((var__main_height2 == "" ? 0 : double.Parse(var__main_height2, (System.IFormatProvider)cul)) / (var__main_editpreviewreduce == "" ? 0 : double.Parse(var__main_editpreviewreduce, (System.IFormatProvider)cul))).ToString((System.IFormatProvider)cul);
 				var__main_width1 = ((var__main_width1 == "" ? 0 : double.Parse(var__main_width1, (System.IFormatProvider)cul)) / (var__main_editpreviewreduce == "" ? 0 : double.Parse(var__main_editpreviewreduce, (System.IFormatProvider)cul))).ToString((System.IFormatProvider)cul);
+				// This clamps the region to the image as crop does.
+				if ((var__main_x1 == "" ? 0 : double.Parse(var__main_x1, (System.IFormatProvider)cul)) < 0) {
+					var__main_x1 = "0";
+				}
+				if ((var__main_y1 == "" ? 0 : double.Parse(var__main_y1, (System.IFormatProvider)cul)) < 0) {
+					var__main_y1 = "0";
+				}
+				if ((var__main_x1 == "" ? 0 : double.Parse(var__main_x1, (System.IFormatProvider)cul)) + (var__main_width1 == "" ? 0 : double.Parse(var__main_width1, (System.IFormatProvider)cul)) > ((Bitmap)__main_imagelist3[0]).Width) {
+					var__main_width1 = (((Bitmap)__main_imagelist3[0]).Width - (var__main_x1 == "" ? 0 : double.Parse(var__main_x1, (System.IFormatProvider)cul))).ToString((System.IFormatProvider)cul);
+				}
+				if ((var__main_y1 == "" ? 0 : double.Parse(var__main_y1, (System.IFormatProvider)cul)) + (var__main_height2 == "" ? 0 : double.Parse(var__main_height2, (System.IFormatProvider)cul)) > ((Bitmap)__main_imagelist3[0]).Height) {
+					var__main_height2 = (((Bitmap)__main_imagelist3[0]).Height - (var__main_y1 == "" ? 0 : double.Parse(var__main_y1, (System.IFormatProvider)cul))).ToString((System.IFormatProvider)cul);
+				}
 				__main_edit.line(__main_edit.foreGraphics, 0, 0, (int)(double)System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width, (int)(double)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - 52), transColor, true, true);
 					// 'get a working image
 					var__main_height1 = var__main_width1;
@@ -418,8 +444,8 @@ namespace Telnorel
 					var__main_th = ((Bitmap)__main_imagelist3[0]).Height.ToString((System.IFormatProvider)cul);
 					var__main_ar = ((var__main_tw == "" ? 0 : double.Parse(var__main_tw, (System.IFormatProvider)cul)) / (var__main_th == "" ? 0 : double.Parse(var__main_th, (System.IFormatProvider)cul))).ToString((System.IFormatProvider)cul);
 					__main_num5.Value = (int)(System.Math.Floor((double)((double)__main_num4.Value / (var__main_ar == "" ? 0 : double.Parse(var__main_ar, (System.IFormatProvider)cul)))));
-					// image in Kb = 24 bitsperpixel/8 = 3 * w * h/1024 = w * h * .3
-					__main_label23.Text = ("Approx. " + System.Math.Floor((double)((double)__main_num4.Value * (double)__main_num5.Value * .3 / 1024)).ToString((System.IFormatProvider)cul) + "Kb");
+					// image in Kb = 24 bitsperpixel/8 = 3 * w * h/1024
+					__main_label23.Text = ("Approx. " + System.Math.Floor((double)((double)__main_num4.Value * (double)__main_num5.Value * 3 / 1024)).ToString((System.IFormatProvider)cul) + "Kb");
 					// Events triggered by the Value change are processed here while the flag is
 					// still true, so the other handler returns at once.
 					System.Windows.Forms.Application.DoEvents();
@@ -547,7 +573,7 @@ namespace Telnorel
 					// floor(320*0.75)=240.
 					__main_num4.Value = (int)(System.Math.Floor((double)((double)__main_num5.Value * (var__main_ar == "" ? 0 : double.Parse(var__main_ar, (System.IFormatProvider)cul)))));
 					
-					__main_label23.Text = ("Approx. " + System.Math.Floor((double)((double)__main_num4.Value * (double)__main_num5.Value * .3 / 1024)).ToString((System.IFormatProvider)cul) + "Kb");
+					__main_label23.Text = ("Approx. " + System.Math.Floor((double)((double)__main_num4.Value * (double)__main_num5.Value * 3 / 1024)).ToString((System.IFormatProvider)cul) + "Kb");
 					
 					System.Windows.Forms.Application.DoEvents();
 					var__main_preparingresize = "false";

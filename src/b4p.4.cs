@@ -255,6 +255,24 @@ namespace Telnorel
 				_var__main_h1 = ((_var__main_h1 == "" ? 0 : double.Parse(_var__main_h1,(System.IFormatProvider)cul)) / ((double)(var__main_editpreviewreduce == "" ? 0 : double.Parse(var__main_editpreviewreduce,(System.IFormatProvider)cul)))).ToString((System.IFormatProvider)cul);
 				_var__main_w = ((_var__main_w == "" ? 0 : double.Parse(_var__main_w,(System.IFormatProvider)cul)) / ((double)(var__main_editpreviewreduce == "" ? 0 : double.Parse(var__main_editpreviewreduce,(System.IFormatProvider)cul)))).ToString((System.IFormatProvider)cul);
 
+				// Clamps the region to the image as crop does.
+				if ((_var__main_x1act == "" ? 0d : double.Parse(_var__main_x1act,(System.IFormatProvider)cul)) < (double)(0d))
+				{
+					_var__main_x1act = "0";
+				}
+				if ((_var__main_y1 == "" ? 0d : double.Parse(_var__main_y1,(System.IFormatProvider)cul)) < (double)(0d))
+				{
+					_var__main_y1 = "0";
+				}
+				if ((_var__main_x1act == "" ? 0d : double.Parse(_var__main_x1act,(System.IFormatProvider)cul)) + (_var__main_w == "" ? 0d : double.Parse(_var__main_w,(System.IFormatProvider)cul)) > (double)(((Bitmap)(__main_imagelist3[0])).Width))
+				{
+					_var__main_w = (((Bitmap)(__main_imagelist3[0])).Width - (_var__main_x1act == "" ? 0d : double.Parse(_var__main_x1act,(System.IFormatProvider)cul))).ToString((System.IFormatProvider)cul);
+				}
+				if ((_var__main_y1 == "" ? 0d : double.Parse(_var__main_y1,(System.IFormatProvider)cul)) + (_var__main_h1 == "" ? 0d : double.Parse(_var__main_h1,(System.IFormatProvider)cul)) > (double)(((Bitmap)(__main_imagelist3[0])).Height))
+				{
+					_var__main_h1 = (((Bitmap)(__main_imagelist3[0])).Height - (_var__main_y1 == "" ? 0d : double.Parse(_var__main_y1,(System.IFormatProvider)cul))).ToString((System.IFormatProvider)cul);
+				}
+
 				// Paints the edit overlay over the drawing area with transColor before the image
 				// is replaced.
 				__main_edit.line(__main_edit.foreGraphics,(int)(0d),(int)(0d),(int)((double)(Screen.PrimaryScreen.Bounds.Width)),(int)((double)(Screen.PrimaryScreen.Bounds.Height-52)),transColor,bool.Parse("True".ToLower(cul)),bool.Parse("True".ToLower(cul)));

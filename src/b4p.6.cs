@@ -488,6 +488,14 @@ namespace Telnorel
 					if (err__main_createshortcut == 1)
 					{
 						err__main_createshortcut = 0;
+						// The writer of the failed shortcut is unregistered and closed, so the next
+						// shortcut can be written.
+						if (htStreams.Contains("_main_f1"))
+						{
+							IStream f1 = (IStream)htStreams["_main_f1"];
+							htStreams.Remove("_main_f1");
+							f1.Close();
+						}
 						// 180 - MsgBox("There was an error saving the shortcut file.", 0)
 						((int)System.Windows.Forms.MessageBox.Show(@"There was an error saving the shortcut file.", var__main_appname, 
 						MessageBoxButtons.OK, 
@@ -612,8 +620,8 @@ namespace Telnorel
 				__main_num5.Value = (decimal)(int)(var__main_mripich == "" ? 0 : double.Parse(var__main_mripich, cul));
 				// 400 - lbResizeCurrent.Text = "Current:  " + CStr(num4.Value) + " x " + CStr(num5.Value)
 				__main_label19.Text = @"Current:  " + __main_num4.Value.ToString(cul) + @" x " + __main_num5.Value.ToString(cul);
-				// 405 - lbResizeCurrentSize.Text = "Approx. " +  Fix((Convert.ToDouble(mripic) * Convert.ToDouble(mripich) * 0.3 / 1024)) + "Kb"
-				__main_label20.Text = @"Approx. " + (Math.Floor((var__main_mripic == "" ? 0 : double.Parse(var__main_mripic, cul)) * (var__main_mripich == "" ? 0 : double.Parse(var__main_mripich, cul)) * 0.3 / 1024)).ToString(cul) + @"Kb";
+				// 405 - lbResizeCurrentSize.Text = "Approx. " +  Fix((Convert.ToDouble(mripic) * Convert.ToDouble(mripich) * 3 / 1024)) + "Kb"
+				__main_label20.Text = @"Approx. " + (Math.Floor((var__main_mripic == "" ? 0 : double.Parse(var__main_mripic, cul)) * (var__main_mripich == "" ? 0 : double.Parse(var__main_mripich, cul)) * 3 / 1024)).ToString(cul) + @"Kb";
 				// 410 - lbResizeFinal.Text = lbResizeCurrentSize.Text
 				__main_label23.Text = __main_label20.Text;
 				// 420 - pnlResize.BringToFront

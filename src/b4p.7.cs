@@ -31,13 +31,19 @@ namespace Telnorel
 					// Cleared before the warning so the next save starts fresh and is not treated
 					// as a retry.
 					err__main_savesettings = 0;
+					// The writer of the failed save is unregistered and closed, so the next save
+					// can open the file again.
+					if(htStreams.Contains("_main_f1"))
+					{
+						IStream f1 = (IStream) htStreams["_main_f1"];
+						htStreams.Remove("_main_f1");
+						f1.Close();
+					}
 					MessageBox.Show("There was an error saving settings to the configuration file.", @var__main_appname, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 					return "";
 				}
 			}
 			sn = 1;
-			// The Add throws if a "_main_f1" stream is still registered from an earlier failed
-			// save, and that failure also takes the retry path.
 			htStreams.Add("_main_f1", new CStreamWriter(System.IO.Path.Combine(b4pdir, this.var__main_cfg), false, System.Text.Encoding.ASCII));
 			var__main_i = "0";
 			{
@@ -50,8 +56,8 @@ namespace Telnorel
 					var__main_i = ((double.Parse(var__main_i, cul)) + 1).ToString(cul);
 				}
 			}
-			// The stream is closed and unregistered only on success. After a failure the entry
-			// stays in htStreams.
+			// The stream is closed and unregistered here on success, and by the retry path
+			// above after a failure.
 			if(htStreams.Contains("_main_f1"))
 			{
 				((IStream) htStreams["_main_f1"]).Close();

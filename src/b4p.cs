@@ -435,8 +435,8 @@ namespace Telnorel {
 				// third of the screen wide.
 				var__main_imgheight = ((double)__main_viewlistbox.Height-(double)__main_viewlabel.Height).ToString(cul);
 				var__main_imgmaxw = (Math.Floor((double)(Screen.PrimaryScreen.Bounds.Width / 3d))).ToString(cul);
-				// The bitmap is held in the list only long enough to measure its size; the list is
-				// cleared once the preview is set.
+				// The bitmap is held in the list only long enough to measure its size; it is
+				// disposed and the list cleared once the preview is set, or on an error.
 				__main_viewimagelist.Add(Other.GetBitmapFromString(__main_viewfolder.Text + "\\" + var__main_value));
 				var__main_folderparse = __main_img.ImageSize((Bitmap)(__main_viewimagelist[0]));
 				var__main_echo = (((int[])var__main_folderparse)[0]).ToString(cul) + " x " + (((int[])var__main_folderparse)[1]).ToString(cul) + "    |";
@@ -471,10 +471,12 @@ namespace Telnorel {
 				var__main_imglastheight = (Convert.ToDouble(var__main_imgh=="" ? "0" : var__main_imgh, cul)).ToString(cul);
 				var__main_lastimage = __main_viewfolder.Text + "\\" + var__main_value;
 				__main_viewimage.MyBitmap = Other.GetBitmapFromString(__main_viewfolder.Text + "\\" + var__main_value);
+				((Bitmap)(__main_viewimagelist[0])).Dispose();
 				((System.Collections.ArrayList)(__main_viewimagelist)).Clear();
 				global::System.Windows.Forms.Cursor.Current = (bool.Parse(("false").ToLower(cul)))?(global::System.Windows.Forms.Cursors.WaitCursor):global::System.Windows.Forms.Cursors.Default;
 			}
 			catch (Exception __ex__) {
+					((System.Collections.ArrayList)(__main_viewimagelist)).Clear();
 					if (ShowError(__ex__, "__main_viewlistbox_selectionchanged")) return "";
 					return "";
 			}

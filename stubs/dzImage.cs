@@ -28,10 +28,9 @@ namespace dzImage {
 		public int[] ImageSize(Bitmap b) {
 			return new int[] { b.Width, b.Height };
 		}
+		// The rectangle must lie inside the source.
 		public Bitmap CopyImage(Bitmap source, int x, int y, int width, int height) {
-			Bitmap b = new Bitmap(width, height);
-			using (Graphics g = Graphics.FromImage(b)) g.DrawImage(source, new Rectangle(0, 0, width, height), new Rectangle(x, y, width, height), GraphicsUnit.Pixel);
-			return b;
+			return source.Clone(new Rectangle(x, y, width, height), source.PixelFormat);
 		}
 		// A copy of dest with source drawn into the rectangle.
 		public Bitmap DrawImage(Bitmap dest, Bitmap source, int x, int y, int width, int height) {

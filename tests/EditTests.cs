@@ -79,17 +79,17 @@ public class EditTests {
 	[Fact]
 	public void EmbossAndObscureChangeOnlyTheSelection() {
 		using (Running app = Editing()) {
-			foreach (string action in new[] { "emboss", "obscureblur", "obscurerainbow", "obscurerandom" }) {
+			// Across the line where red meets blue, within the picture and out past its right side.
+			foreach (string action in new[] { "emboss", "obscureblur", "obscurerainbow", "obscurerandom" }) foreach (int top in new[] { 40, 100 }) {
 				app.Click("editundo");
 				Bitmap before = new Bitmap(Working(app));
-				// Across the line where red meets blue.
-				Drag(app, 40, 40, 80, 80);
+				Drag(app, 40, top, top == 40 ? 80 : 130, top + 40);
 				app.Click(action);
 				Bitmap after = Working(app);
 				Assert.Equal(before.Size, after.Size);
 				Assert.Equal(before.GetPixel(20, 100), after.GetPixel(20, 100));
 				Assert.Equal(before.GetPixel(100, 20), after.GetPixel(100, 20));
-				Assert.Contains(Enumerable.Range(45, 30), x => before.GetPixel(x, 60) != after.GetPixel(x, 60));
+				Assert.Contains(Enumerable.Range(45, 30), x => before.GetPixel(x, top + 20) != after.GetPixel(x, top + 20));
 			}
 			Assert.Empty(app.Messages);
 		}

@@ -14,7 +14,8 @@ using Xunit;
 
 /// <summary>
 /// The program started as its users start it, on a thread of its own, driven through its own
-/// controls. Message boxes are answered with their close box and kept in Messages.
+/// controls. Message boxes are answered with their close box and kept in Messages; open-file
+/// dialogs are cancelled.
 /// </summary>
 sealed class Running : IDisposable {
 	public static readonly string Dir = Path.GetDirectoryName(new Uri(typeof(b4p).Assembly.CodeBase).LocalPath);
@@ -81,6 +82,7 @@ sealed class Running : IDisposable {
 		try {
 			r = form.BeginInvoke((Action)(() => {
 				foreach (Form f in new ArrayList(Application.OpenForms)) {
+					if (f.GetType().Name == "DialogForm") f.Close();
 					if (f.GetType().Name != "MessageBoxForm") continue;
 					Messages.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
 					f.Close();

@@ -25,6 +25,9 @@ public class SettingsTests {
 				app.Get<CheckBox>("settingssound").Checked = true;
 				app.Get<TextBox>("settingssoundname").Text = folder + "\\click.wav";
 			});
+			// Its open-file dialog is cancelled.
+			app.Click("settingssoundbrowse");
+			Assert.Equal(folder + "\\click.wav", app.Get<TextBox>("settingssoundname").Text);
 			app.Click("settingsok");
 			Assert.False(app.Get<Form>("form3").Visible);
 			string[] saved = { "CapSure Settings", "false", "false", "", "true", "7", "true", "3", "4", "PNG", folder, "", "0", "cap_%n", "true", folder + "\\click.wav" };
@@ -37,6 +40,15 @@ public class SettingsTests {
 			app.Click("shootsettings");
 			Assert.Equal("cap_%n", app.Get<TextBox>("settingsfilename").Text);
 			Assert.Empty(app.Messages);
+			// A save that fails warns, and the next one writes the file.
+			System.Diagnostics.Process.Start("ln", "-sf /dev/full " + Running.Cfg).WaitForExit();
+			app.Click("settingsok");
+			Assert.Equal("CapSure: There was an error saving settings to the configuration file.", Assert.Single(app.Messages));
+			File.Delete(Running.Cfg);
+			app.Click("shootsettings");
+			app.Click("settingsok");
+			Assert.Equal(saved, File.ReadAllLines(Running.Cfg));
+			Assert.Single(app.Messages);
 		}
 	}
 
@@ -140,11 +152,14 @@ public class SettingsTests {
 	}
 
 	[Fact]
-	public void TheBrowserOfAFolderWithNoPicturesListsNothing() {
+	public void TheBrowserListsTheFolderInItsBoxAndAFolderWithNoPicturesListsNothing() {
 		string folder = Running.TempFolder();
 		Directory.CreateDirectory(Path.Combine(folder, "empty"));
-		using (Running app = Running.With(Running.Settings(folder))) {
+		Running.Picture(Path.Combine(folder, "a.png"), 12, 16, ImageFormat.Png);
+		// The capture folder of the settings is gone.
+		using (Running app = Running.With(Running.Settings(folder + "\\gone"))) {
 			app.Click("viewer");
+			Assert.Empty(app.Get<ListBox>("viewlistbox").Items);
 			// "..." goes to another folder through the folder tree.
 			app.Click("viewbrowse");
 			PickByMouse(app, folder + "/empty");
@@ -152,6 +167,9 @@ public class SettingsTests {
 			Assert.Equal((folder + "/empty").Replace('/', '\\'), app.Get<TextBox>("viewfolder").Text);
 			Assert.Empty(app.Get<ListBox>("viewlistbox").Items);
 			Assert.Equal("", app.Get<Label>("viewlabel").Text);
+			app.Do(() => app.Get<TextBox>("viewfolder").Text = folder);
+			app.Click("viewer");
+			Assert.Equal(new[] { "a.png" }, app.Get<ListBox>("viewlistbox").Items.Cast<string>());
 			Assert.Empty(app.Messages);
 		}
 	}
